@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class CloudMovement : MonoBehaviour
+{
+    private float cloudSpeed = 10f;
+    private float startTime;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {   
+        // startTime is never set, so it stays zero and the speed counts from game launch rather
+        // than scene load.
+        cloudSpeed = 10f + (Time.time - startTime) / 20f;
+        cloudVelocity();   
+    }
+
+    void cloudVelocity()
+    {
+        transform.position += new Vector3(-2 * (cloudSpeed / 10f) * Time.deltaTime, 0, 0);
+    }
+}
