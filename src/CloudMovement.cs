@@ -7,14 +7,12 @@ public class CloudMovement : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-
+        startTime = Time.time;
     }
 
     // Update is called once per frame
     void Update()
     {   
-        // startTime is never set, so it stays zero and the speed counts from game launch rather
-        // than scene load.
         cloudSpeed = 10f + (Time.time - startTime) / 20f;
         cloudVelocity();   
     }

@@ -140,11 +140,14 @@ public class GameTests
     }
 
     [Fact]
-    public void CloudsWrap()
+    public void CloudsWrapAndStartSlowAgainAfterARestart()
     {
         Scenes.Load();
         Play();
         Wraps("Cloud 1", -18, new Vector3(18, 3, 13));
+        Press(KeyCode.R);
+        Play();
+        Assert.Equal(2, Moved("Cloud 1"), 0.05f);
     }
 
     [Fact]
