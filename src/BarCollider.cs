@@ -17,7 +17,7 @@ public class BarCollider : MonoBehaviour
     /// <summary>
     /// Empty trigger handler; a contact with this object has no effect here.
     /// </summary>
-    private void OnTriggerEnter(Collider fe)
+    private void OnTriggerEnter(Collider other)
 
     {
 
