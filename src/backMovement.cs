@@ -20,12 +20,12 @@ public class backMovement : MonoBehaviour
         // Speed grows by 0.1 per second of play; at 30 seconds it is 5, so the strip moves left at
         // 2 units per second.
         backSpeed = 2f + (Time.time - startTime) / 10f;
-        barVelocity();   
+        backVelocity();   
         
 
     }
 
-    void barVelocity()
+    void backVelocity()
     {
         transform.position += new Vector3(-4 * (backSpeed/10f) * (Time.deltaTime),0,0);
     }
