@@ -28,8 +28,8 @@ public class Player : MonoBehaviour
         score =  (int)Mathf.Ceil((Time.time - startTime) * speed);
         InputPlayer();
 
-        // Sends the net vertical speed to the animator, since the constant sink is subtracted
-        // later in InputPlayer.
+        // Sends the net vertical speed to the animator: the rise less the sink, as InputPlayer
+        // moved the player.
         animator.SetFloat("VertVelo", (velocity - downVelocity));
         speed = 10f + (Time.time - startTime) / 50f;
         downVelocity = 4f + (Time.time - startTime) / 500f;
